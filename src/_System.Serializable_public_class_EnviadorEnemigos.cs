@@ -1,0 +1,114 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class EnviadorEnemigos : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool destruir;
+    public float tiempoFloat = 0;
+    public bool primerVez = false;
+    public bool primerVez1 = false;
+    public bool primerVez2 = false;
+    public bool primerVez3 = false;
+    public bool primerVez4 = false;
+    public bool primerVez5 = false;
+    public GameObject Enemigo1;
+    public GameObject Enemigo2;
+    public GameObject Enemigo3;
+    public GameObject Enemigo4;
+    public GameObject Enemigo5;
+    public GameObject Enemigo6;
+    public float inicioEn;
+    public float contFloat = 0;
+
+    public EnviadorEnemigos()
+    {
+    }
+
+    public virtual void Start()
+    {
+        tiempoFloat = 0;
+        destruir = false;
+        primerVez = true;
+        primerVez1 = true;
+        primerVez2 = true;
+        primerVez3 = true;
+        primerVez4 = true;
+        primerVez5 = true;
+    }
+
+    public virtual void Update()
+    {
+        if ((destruir == true))
+        {
+            UnityEngine.Object.Destroy(gameObject);
+        }
+
+        contFloat = contFloat + Time.deltaTime;
+
+        if ((contFloat > inicioEn))
+        {
+            tiempoFloat = tiempoFloat + Time.deltaTime;
+
+            if ((tiempoFloat > 0 && primerVez == true))
+            {
+                GameObject fruit = ((GameObject)(Instantiate(Enemigo1, transform.position, transform.rotation)));
+
+                fruit.name = "frutaa";
+                primerVez = false;
+            }
+
+            if ((tiempoFloat > 10 && primerVez1 == true))
+            {
+                GameObject fruit1 = ((GameObject)(Instantiate(Enemigo2, transform.position, transform.rotation)));
+
+                fruit1.name = "frutaa";
+                primerVez1 = false;
+            }
+
+            if ((tiempoFloat > 15 && primerVez2 == true))
+            {
+                GameObject fruit2 = ((GameObject)(Instantiate(Enemigo3, transform.position, transform.rotation)));
+
+                fruit2.name = "frutaa";
+                primerVez2 = false;
+            }
+
+            if ((tiempoFloat > 20 && primerVez3 == true))
+            {
+                GameObject fruit3 = ((GameObject)(Instantiate(Enemigo4, transform.position, transform.rotation)));
+
+                fruit3.name = "frutaa";
+                primerVez3 = false;
+            }
+
+            if ((tiempoFloat > 25 && primerVez4 == true))
+            {
+                GameObject fruit4 = ((GameObject)(Instantiate(Enemigo5, transform.position, transform.rotation)));
+
+                fruit4.name = "frutaa";
+                primerVez4 = false;
+            }
+
+            if ((tiempoFloat > 35 && primerVez5 == true))
+            {
+                GameObject fruit5 = ((GameObject)(Instantiate(Enemigo6, transform.position, transform.rotation)));
+
+                fruit5.name = "frutaa";
+                primerVez5 = false;
+            }
+
+            if ((tiempoFloat > 45))
+            {
+                tiempoFloat = 0;
+                primerVez = true;
+                primerVez1 = true;
+                primerVez2 = true;
+                primerVez3 = true;
+                primerVez4 = true;
+                primerVez5 = true;
+            }
+        }
+    }
+}

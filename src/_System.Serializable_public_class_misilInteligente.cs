@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class misilInteligente : MonoBehaviour
+{
+    public Transform target;
+    [NonSerialized]
+    public static Transform hubicacionEnemigo;
+
+    public misilInteligente()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnTriggerEnter(Collider collisionInfo)
+    {
+        hubicacionEnemigo = collisionInfo.gameObject.transform;
+        target = hubicacionEnemigo;
+
+        if (collisionInfo.gameObject.tag == "avionEnemigo")
+
+            balaMovimiento.habilitoSeguimiento = true;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class senaladorFuel : MonoBehaviour
+{
+    public Transform target;
+
+    public senaladorFuel()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        target = fuelScript.hubicacionFuel;
+        transform.LookAt(target);
+    }
+}
