@@ -428,7 +428,7 @@ public class SONIDOhabilitador : UnityEngine.MonoBehaviour {
     }
 }
 [System.Serializable]
-public class VidasYpuntos : UnityEngine.MonoBehaviour {
+public class VidasYPuntosPara1Nivel : UnityEngine.MonoBehaviour {
     public System.Int32 puntosParaGanar;
     public UnityEngine.GUISkin menuSkin;
     public System.Single areaWidth;
@@ -443,7 +443,7 @@ public class VidasYpuntos : UnityEngine.MonoBehaviour {
     public System.Single tiempo;
     public UnityEngine.GameObject retry;
     public UnityEngine.GameObject go;
-    public VidasYpuntos() {
+    public VidasYPuntosPara1Nivel() {
     }
     public virtual void Start() {
         recordPrevio = PlayerPrefs.GetInt("record");
