@@ -34,6 +34,15 @@ public abstract class Escena
 
     protected static Texture Tex(string nombre) => new Texture(nombre, 100, 60);
 
+    // Como el inspector: cada textura en blanco con el nombre de su campo, cada objeto una plantilla.
+    protected static T Armar<T>(T script) where T : Component
+    {
+        foreach (var f in typeof(T).GetFields())
+            if (f.FieldType == typeof(Texture)) f.SetValue(script, Tex(f.Name));
+            else if (f.FieldType == typeof(GameObject) && f.GetValue(script) == null) f.SetValue(script, Host.Template(f.Name));
+        return script;
+    }
+
     protected static Host.Drawn Dibujo(string texto) => Host.gui.LastOrDefault(d => d.text == texto);
 
     protected static void Tocar(string texto, bool mantener = false)
