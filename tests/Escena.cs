@@ -32,6 +32,13 @@ public abstract class Escena
         return g;
     }
 
+    // Hacia donde mira en el plano horizontal, en grados (0 = +z, 90 = +x).
+    protected static float Rumbo(Component c)
+    {
+        var f = c.transform.rotation * new Vector3(0, 0, 1);
+        return System.MathF.Atan2(f.x, f.z) * 180 / System.MathF.PI;
+    }
+
     protected static Texture Tex(string nombre) => new Texture(nombre, 100, 60);
 
     // Como el inspector: cada textura en blanco con el nombre de su campo, cada objeto una plantilla.
