@@ -14,6 +14,7 @@ public abstract class Escena
         Host.Reset();
         foreach (var f in typeof(sonidoCamara).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public)))
             if (f.FieldType == typeof(bool)) f.SetValue(null, false);
+        VidasYPuntosPara1Nivel.puntos = 0;
     }
 
     protected static T Poner<T>(string tag = "Untagged", float x = 0, float y = 0, float z = 0, float radio = 0) where T : Component, new()

@@ -35,4 +35,28 @@ public class SonidoTest : Escena
         Host.Step(0.02f);
         Assert.Equal((0.5f, 1f), (escena.volume, menus.volume));
     }
+
+    [Fact]
+    public void Ayudantes_MiranAlJugadorVuelanYDesaparecenASuTiempo()
+    {
+        var jugador = Poner<movimientoJugador>("jugador", x: 10);
+        var sigue = Poner<SigueJugador>();
+        sigue.target = jugador.transform;
+        var apunta = Poner<apuntaAjugador>();
+        apunta.jugador = jugador.transform;
+        var cartel = Poner<cartelApuntaJugador>();
+        var avion = Poner<movimientoAvion>();
+        var aviso = Poner<avisoMisil>();
+        var chispa = Poner<desaparecer>();
+        var radio = Poner<radioDeMuerte>();
+        Host.Run(0.1f);
+        Assert.All(new Component[] { sigue, apunta, cartel }, c => Assert.Equal(90, Rumbo(c), 0.01));
+        Assert.Equal(-1, avion.transform.position.z, 0.01);
+        Assert.DoesNotContain(chispa.gameObject, Host.scene);
+        Host.Run(0.65f);
+        Assert.DoesNotContain(aviso.gameObject, Host.scene);
+        Assert.Contains(radio.gameObject, Host.scene);
+        Host.Run(0.3f);
+        Assert.DoesNotContain(radio.gameObject, Host.scene);
+    }
 }
