@@ -16,7 +16,7 @@ namespace UnityEngine
         public static int height { get; set; } = 480;
     }
 
-    public enum KeyCode { None = 0, Escape = 27 }
+    public enum KeyCode { Escape = 27 }
 
     public static class Input
     {

@@ -15,7 +15,7 @@ namespace UnityEngine
         public static readonly List<GameObject> scene = new List<GameObject>();
         public static readonly List<Drawn> gui = new List<Drawn>();
         public static readonly List<string> played = new List<string>();
-        public static float time;
+        internal static float time;
         public static int vibrations;
         public static bool quit;
         static (float x, float y)? tap, hold;
