@@ -111,13 +111,12 @@ namespace UnityEngine
 
         internal static Rect Origin() => GUILayout.areas.Count > 0 ? GUILayout.areas.Peek().area : new Rect();
 
-        // Records the control at its place on the screen; a button answers a touch inside it.
+        // Records the control at its place on the screen; a button answers a touch inside it (the GUI ignores the answer for labels and textures).
         internal static bool Control(string kind, string text, Rect r, bool repeat)
         {
             var o = Origin();
             r = new Rect(o.x + r.x, o.y + r.y, r.width, r.height);
             gui.Add(new Drawn(kind, text, r));
-            if (kind == "Label" || kind == "Texture") return false;
             return (tap is var (x, y) && r.Contains(x, y)) || (repeat && hold is var (hx, hy) && r.Contains(hx, hy));
         }
     }
