@@ -235,12 +235,12 @@ public class BatallaTest : Escena
                 Host.Step(0.02f);
             }
         }
-        Volar(-1, "w");
+        Volar(-1);
         Assert.InRange(vista.rotacionV, 50, 51.6f);
         Assert.InRange(camara.rotacion, 10, 10.4f);
         Assert.InRange(giro.rotacionH, 30, 30.8f);
         Assert.InRange(contenedor.rotacion, 30, 30.4f);
-        Volar(1, "q", "a");
+        Volar(1, "a");
         Assert.InRange(vista.rotacionV, -51.6f, -50);
         Assert.InRange(camara.rotacion, -20.8f, -20);
         Assert.InRange(giro.rotacionH, -30.8f, -30);

@@ -21,9 +21,6 @@ public class EfectoGiroAvion : MonoBehaviour {
 	if (acc.sqrMagnitude > 1) // si la magnitud del vector al cuadrado es mayor a 1
 		acc.Normalize(); // normalizamos el vector en los tres ejes
 	acc = acc* Time.deltaTime; // movimiento multiplicado por el tiempo.
-	if (acc.sqrMagnitude > 1)
-		acc.Normalize();
-	acc = acc* Time.deltaTime;
 		
 			//girar en y
 			if((rotacionH < 30) && (acc.y > 0.001f))
