@@ -268,7 +268,7 @@ public class BOTONERACAMARA : MonoBehaviour
             {
                 contFloat = 0;
                 habContador = false;
-                habBoton = true;
+                habBoton = pistola.activeSelf;
             }
         }
 
@@ -280,7 +280,7 @@ public class BOTONERACAMARA : MonoBehaviour
             {
                 contFloat2 = 0;
                 habContador2 = false;
-                habBotonAMET = true;
+                habBotonAMET = ametralladora.activeSelf;
             }
         }
 

@@ -22,11 +22,11 @@ public class misilInteligente : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider collisionInfo)
     {
-        hubicacionEnemigo = collisionInfo.gameObject.transform;
-        target = hubicacionEnemigo;
-
         if (collisionInfo.gameObject.tag == "avionEnemigo")
-
+        {
+            hubicacionEnemigo = collisionInfo.gameObject.transform;
+            target = hubicacionEnemigo;
             balaMovimiento.habilitoSeguimiento = true;
+        }
     }
 }

@@ -36,6 +36,8 @@ public class movimientoJugador : MonoBehaviour
             if ((contMuerte > 0.5f))
             {
                 VidasYPuntosPara1Nivel.vidas = VidasYPuntosPara1Nivel.vidas - 5;
+                muerte = false;
+                contMuerte = 0;
             }
         }
 

@@ -439,6 +439,7 @@ public class VidasYPuntosPara1Nivel : UnityEngine.MonoBehaviour {
     public System.Int32 recordPrevio;
     public System.Int32 puntosNecesarios;
     public System.Boolean primera;
+    public System.Boolean yaGano;
     public static System.Int32 puntos;
     public System.Single tiempo;
     public UnityEngine.GameObject retry;
@@ -498,9 +499,12 @@ public class VidasYPuntosPara1Nivel : UnityEngine.MonoBehaviour {
         puntosNecesarios = puntos;
         if (puntos>puntosParaGanar){
         UnityEngine.GameObject nuevoObjeto;
-        PlayerPrefs.SetInt("record", puntos);
+        if (puntos>recordPrevio) PlayerPrefs.SetInt("record", puntos);
+        if (yaGano==false){
          nuevoObjeto = (UnityEngine.GameObject)Instantiate(go, transform.position, transform.rotation);
         nuevoObjeto.name = "gano";
+        yaGano = true;
+        }
         }
         vidasLocal = vidas;
         if(vidas<=0){

@@ -38,6 +38,7 @@ public class BatallaTest : Escena
     [Fact]
     public void Botonera_PistolaEsperaSieteDecimasEntreDisparos()
     {
+        PlayerPrefs.SetInt("balasAmetralladora", 5);
         Botonera();
         Tocar("gatillo");
         Host.Step(0.02f);
@@ -46,6 +47,17 @@ public class BatallaTest : Escena
         Assert.Null(Dibujo("gatillo"));
         Host.Run(0.2f);
         Assert.NotNull(Dibujo("gatillo"));
+        // Al terminar la espera no vuelve el arma si ya se eligio otra.
+        Tocar("gatillo");
+        Host.Step(0.02f);
+        Tocar("botonAmetra");
+        Host.Run(0.8f);
+        Assert.Null(Dibujo("miraP"));
+        Tocar("gatillo");
+        Host.Step(0.02f);
+        Tocar("botonPistola");
+        Host.Run(0.2f);
+        Assert.Null(Dibujo("miraA"));
     }
 
     [Fact]
@@ -162,7 +174,8 @@ public class BatallaTest : Escena
         Host.Run(0.46f);
         Assert.Equal(5, VidasYPuntosPara1Nivel.vidas);
         Host.Run(0.06f);
-        Assert.True(VidasYPuntosPara1Nivel.vidas <= 0);
+        Host.Run(0.5f);
+        Assert.Equal(0, VidasYPuntosPara1Nivel.vidas);
     }
 
     [Fact]
@@ -325,5 +338,8 @@ public class BatallaTest : Escena
         Host.Run(0.2f);
         Assert.True(balaMovimiento.habilitoSeguimiento);
         Assert.True(Rumbo(misil) > 20);
+        Objeto("nube", 0).transform.position = misil.transform.position;
+        Host.Step(0.02f);
+        Assert.Equal("avionEnemigo", misilInteligente.hubicacionEnemigo.gameObject.tag);
     }
 }

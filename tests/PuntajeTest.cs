@@ -60,6 +60,7 @@ public class PuntajeTest : Escena
     [Fact]
     public void Marcador_PasarLaMetaGuardaElRecordYHaceAparecerGano()
     {
+        PlayerPrefs.SetInt("record", 10002);
         Marcador();
         VidasYPuntosPara1Nivel.puntos = 10000;
         Host.Step(0.02f);
@@ -67,7 +68,10 @@ public class PuntajeTest : Escena
         VidasYPuntosPara1Nivel.puntos = 10001;
         Host.Step(0.02f);
         Assert.NotNull(GameObject.Find("gano"));
-        Assert.Equal(10001, PlayerPrefs.GetInt("record"));
+        Assert.Equal(10002, PlayerPrefs.GetInt("record"));
+        VidasYPuntosPara1Nivel.puntos = 10003;
+        Host.Run(0.1f);
+        Assert.Equal((1, 10003), (Cuantos("gano"), PlayerPrefs.GetInt("record")));
     }
 
     [Fact]
