@@ -173,8 +173,7 @@ public class BatallaTest : Escena
         Assert.True(vibrador.vibrar && (bool)typeof(sonidoCamara).GetField(sonido).GetValue(null));
         Host.Run(0.46f);
         Assert.Equal(5, VidasYPuntosPara1Nivel.vidas);
-        Host.Run(0.06f);
-        Host.Run(0.5f);
+        Host.Run(0.56f);
         Assert.Equal(0, VidasYPuntosPara1Nivel.vidas);
     }
 
