@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class HabilitadorSonidoMenus : UnityEngine.MonoBehaviour {
+    public System.Int32 HabilitacionDeSonido;
+    public HabilitadorSonidoMenus() {
+    }
+    public virtual void Start() {
+    }
+    public virtual void Update() {
+        
+        HabilitacionDeSonido = PlayerPrefs.GetInt("SonidoGeneral");
+        
+        
+        if (HabilitacionDeSonido == 10) audio.volume = 1;
+        if (HabilitacionDeSonido == 20) audio.volume = 0;
+    }
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SONIDOhabilitador : UnityEngine.MonoBehaviour {
+    public System.Int32 HabilitacionDeSonido;
+    public SONIDOhabilitador() {
+    }
+    public virtual void Start() {
+        
+        HabilitacionDeSonido = PlayerPrefs.GetInt("SonidoGeneral");
+        
+        
+        if (HabilitacionDeSonido == 10) audio.volume = 1;
+        if (HabilitacionDeSonido == 20) audio.volume = 0;
+    }
+    public virtual void Update() {
+    }
+    public virtual void Main() {
+    }
+}

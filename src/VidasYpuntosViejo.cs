@@ -1,0 +1,63 @@
+using UnityEngine;
+
+[System.Serializable]
+public class VidasYpuntosViejo : UnityEngine.MonoBehaviour {
+    public UnityEngine.GUISkin menuSkin;
+    public System.Single areaWidth;
+    public System.Single areaHeight;
+    public UnityEngine.Texture texturaBoton;
+    public static System.Int32 vidas =3;
+    public System.Int32 vidasLocal;
+    public System.Int32 recordPrevio;
+    public System.Int32 puntosNecesarios;
+    public System.Boolean primera;
+    public static System.Int32 puntos;
+    public System.Single tiempo;
+    public UnityEngine.GameObject retry;
+    public System.String nivelParaHabilitar;
+    public VidasYpuntosViejo() {
+    }
+    public virtual void Start() {
+        recordPrevio = PlayerPrefs.GetInt("record");
+        
+        puntos =0;
+        primera = true;
+        tiempo =0;
+        vidas =5;
+    }
+    public virtual void OnGUI() {
+        
+        
+        var ratioX = Screen.width / 800f;
+        var ratioY = Screen.height / 480f;
+        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new UnityEngine.Vector3(ratioX, ratioY, 1f));
+        
+        
+        UnityEngine.GUI.skin = menuSkin;
+        
+        var centeredPosX = Screen.width * .01f - ratioX * 0.5f;
+        var centeredPosY = Screen.height * 0f - ratioY * 0.5f;
+        UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(centeredPosX, centeredPosY, areaWidth, areaHeight));
+        UnityEngine.GUILayout.Label(((puntos).ToString()+ " Points        ")+ vidas.ToString() +" - lives");
+        UnityEngine.GUILayout.EndArea();
+    }
+    public virtual void Update() {
+        if (puntos>recordPrevio){
+        PlayerPrefs.SetInt("record", puntos);
+        }
+        vidasLocal = vidas;
+        if(vidas<=0){
+            if(primera==true){
+                EnviadorEnemigos.destruir=true;
+                EnviadorEnemigos2.destruir=true;
+                BOTONERACAMARA.deshabilitar=true;
+                UnityEngine.GameObject nuevoObjeto;
+                nuevoObjeto = (UnityEngine.GameObject)Instantiate(retry, transform.position, transform.rotation);
+                nuevoObjeto.name = "perdio";
+                primera = false;
+            }
+        }
+    }
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,62 @@
+using UnityEngine;
+
+[System.Serializable]
+public class balaMovimiento : UnityEngine.MonoBehaviour {
+    public System.Single tiempo;
+    public System.Boolean soyBalaAmetrallador;
+    public System.Single tiempoHastaMuerte;
+    public System.Boolean soyMisilEnemigo;
+    public System.Boolean soyMisilInteligente;
+    public static System.Boolean habilitoSeguimiento;
+    public System.Boolean soyMisil;
+    public UnityEngine.GameObject explotarr;
+    public static UnityEngine.Transform targetM;
+    public UnityEngine.Transform targetMlocal;
+    public UnityEngine.GameObject radioDeMuerte;
+    public System.Boolean soyBalaJugador;
+    public balaMovimiento() {
+    }
+    public virtual void Start() {
+        tiempoHastaMuerte = 3;
+    }
+    public virtual void Update() {
+        targetMlocal = targetM;
+        if (soyMisilInteligente == true){ 
+            if (habilitoSeguimiento ==true){
+            targetM = misilInteligente.hubicacionEnemigo;
+            transform.LookAt(targetM);
+            }
+        }
+        if (soyMisil==true){
+        transform.Translate(0, 0, -70 *Time.deltaTime);
+        }
+        transform.Translate(0, 0, 100 *Time.deltaTime);
+        if(soyBalaAmetrallador == true){
+            transform.Translate(0, 0, 20 *Time.deltaTime);
+            tiempoHastaMuerte = 2;
+        }
+        tiempo += Time.deltaTime;
+        if (tiempo>tiempoHastaMuerte){
+        tiempo=0;
+        Destroy (gameObject);
+        }
+    }
+    public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo) {
+        if(collisionInfo.gameObject.tag =="blindaje"){
+        Destroy (gameObject);
+        }
+        if(collisionInfo.gameObject.tag =="obstaculo" && soyMisil==true ){
+        if(soyMisilEnemigo==true){
+        return;}
+        sonidoCamara.exploLejos=true;
+        UnityEngine.GameObject nuevoObjeto;
+        nuevoObjeto = (UnityEngine.GameObject)Instantiate(explotarr, transform.position, transform.rotation);
+        UnityEngine.GameObject nuevoObjeto2;
+        nuevoObjeto2 = (UnityEngine.GameObject)Instantiate(radioDeMuerte, transform.position, transform.rotation);
+        Destroy (gameObject, 1);
+        }
+        
+    }
+    public virtual void Main() {
+    }
+}
