@@ -69,10 +69,6 @@ public class BOTONERACAMARA : MonoBehaviour
     public Texture miraP;
     public Texture botonAvRoj;
 
-    public BOTONERACAMARA()
-    {
-    }
-
     public virtual void Start()
     {
         habBoton = true;

@@ -22,10 +22,6 @@ public class EnviadorEnemigos : MonoBehaviour
     public float inicioEn;
     public float contFloat = 0;
 
-    public EnviadorEnemigos()
-    {
-    }
-
     public virtual void Start()
     {
         tiempoFloat = 0;

@@ -20,10 +20,6 @@ public class EnviadorEnemigos2 : MonoBehaviour
     public GameObject Enemigo5;
     public GameObject Enemigo6;
 
-    public EnviadorEnemigos2()
-    {
-    }
-
     public virtual void Start()
     {
         tiempoFloat = 0;

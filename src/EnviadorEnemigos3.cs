@@ -21,10 +21,6 @@ public class EnviadorEnemigos3 : MonoBehaviour
     public GameObject Enemigo5;
     public GameObject Enemigo6;
 
-    public EnviadorEnemigos3()
-    {
-    }
-
     public virtual void Start()
     {
         tiempoFloat = 0;

@@ -2,8 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class EnviadorEnemigosMov : UnityEngine.MonoBehaviour {
-    public EnviadorEnemigosMov() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {
@@ -17,7 +15,5 @@ public class EnviadorEnemigosMov : UnityEngine.MonoBehaviour {
             posicion.x = 194.3715f;
             transform.position = posicion;
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class HabilitadorSonidoMenus : UnityEngine.MonoBehaviour {
     public System.Int32 HabilitacionDeSonido;
-    public HabilitadorSonidoMenus() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {
@@ -14,7 +12,5 @@ public class HabilitadorSonidoMenus : UnityEngine.MonoBehaviour {
         
         if (HabilitacionDeSonido == 10) audio.volume = 1;
         if (HabilitacionDeSonido == 20) audio.volume = 0;
-    }
-    public virtual void Main() {
     }
 }

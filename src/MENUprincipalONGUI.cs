@@ -15,8 +15,6 @@ public class MENUprincipalONGUI : UnityEngine.MonoBehaviour {
     public UnityEngine.Texture quit;
     public UnityEngine.Texture play;
     public System.Single contTiempo;
-    public MENUprincipalONGUI() {
-    }
     public virtual void Start() {
     }
     public virtual void OnGUI() {
@@ -53,7 +51,5 @@ public class MENUprincipalONGUI : UnityEngine.MonoBehaviour {
                 Application.LoadLevel(LuegoIrA);
             }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -8,8 +8,6 @@ public class MENUretryONgui : UnityEngine.MonoBehaviour {
     public System.Single contadorFloat1;
     public System.Boolean habilitoSalida;
     public System.String nivelParaRetry;
-    public MENUretryONgui() {
-    }
     public virtual void Start() {
     }
     public virtual void OnGUI() {
@@ -45,7 +43,5 @@ public class MENUretryONgui : UnityEngine.MonoBehaviour {
                 Application.LoadLevel("principal");
             }
         }
-    }
-    public virtual void Main() {
     }
 }

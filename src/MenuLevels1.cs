@@ -18,8 +18,6 @@ public class MenuLevels1 : UnityEngine.MonoBehaviour {
     public System.Int32 recordPrevio;
     public UnityEngine.Texture botonBatallaRojo;
     public UnityEngine.Texture botonBatallaverde;
-    public MenuLevels1() {
-    }
     public virtual void Start() {
         recordPrevio = PlayerPrefs.GetInt("record");
         
@@ -122,7 +120,5 @@ public class MenuLevels1 : UnityEngine.MonoBehaviour {
                 Application.LoadLevel("principal");
             }
         }
-    }
-    public virtual void Main() {
     }
 }

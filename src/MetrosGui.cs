@@ -17,8 +17,6 @@ public class MetrosGui : UnityEngine.MonoBehaviour {
     public System.Single x;
     public System.Single y;
     public System.Single z;
-    static MetrosGui() {
-    }
     public virtual void Start() {
         contador = 0;
     }
@@ -70,7 +68,5 @@ public class MetrosGui : UnityEngine.MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Escape)) {
             Application.LoadLevel("Menu");
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -6,8 +6,6 @@ public class MovCamaraAcelerometro : UnityEngine.MonoBehaviour {
     public static System.Boolean detener;
     public System.Single rotacion;
     public static System.Boolean zoom;
-    public MovCamaraAcelerometro() {
-    }
     public static System.Int32 veloRota = 20;
     public virtual void Start() {
         detener = false;
@@ -60,7 +58,5 @@ public class MovCamaraAcelerometro : UnityEngine.MonoBehaviour {
         
         }
         }
-    }
-    public virtual void Main() {
     }
 }

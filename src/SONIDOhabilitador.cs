@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class SONIDOhabilitador : UnityEngine.MonoBehaviour {
     public System.Int32 HabilitacionDeSonido;
-    public SONIDOhabilitador() {
-    }
     public virtual void Start() {
         
         HabilitacionDeSonido = PlayerPrefs.GetInt("SonidoGeneral");
@@ -14,7 +12,5 @@ public class SONIDOhabilitador : UnityEngine.MonoBehaviour {
         if (HabilitacionDeSonido == 20) audio.volume = 0;
     }
     public virtual void Update() {
-    }
-    public virtual void Main() {
     }
 }

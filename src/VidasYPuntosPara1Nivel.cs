@@ -17,8 +17,6 @@ public class VidasYPuntosPara1Nivel : UnityEngine.MonoBehaviour {
     public System.Single tiempo;
     public UnityEngine.GameObject retry;
     public UnityEngine.GameObject go;
-    public VidasYPuntosPara1Nivel() {
-    }
     public virtual void Start() {
         recordPrevio = PlayerPrefs.GetInt("record");
         
@@ -92,7 +90,5 @@ public class VidasYPuntosPara1Nivel : UnityEngine.MonoBehaviour {
                 primera = false;
             }
         }
-    }
-    public virtual void Main() {
     }
 }

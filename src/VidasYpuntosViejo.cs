@@ -15,8 +15,6 @@ public class VidasYpuntosViejo : UnityEngine.MonoBehaviour {
     public System.Single tiempo;
     public UnityEngine.GameObject retry;
     public System.String nivelParaHabilitar;
-    public VidasYpuntosViejo() {
-    }
     public virtual void Start() {
         recordPrevio = PlayerPrefs.GetInt("record");
         
@@ -57,7 +55,5 @@ public class VidasYpuntosViejo : UnityEngine.MonoBehaviour {
                 primera = false;
             }
         }
-    }
-    public virtual void Main() {
     }
 }

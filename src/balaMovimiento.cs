@@ -14,8 +14,6 @@ public class balaMovimiento : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform targetMlocal;
     public UnityEngine.GameObject radioDeMuerte;
     public System.Boolean soyBalaJugador;
-    public balaMovimiento() {
-    }
     public virtual void Start() {
         tiempoHastaMuerte = 3;
     }
@@ -56,7 +54,5 @@ public class balaMovimiento : UnityEngine.MonoBehaviour {
         Destroy (gameObject, 1);
         }
         
-    }
-    public virtual void Main() {
     }
 }

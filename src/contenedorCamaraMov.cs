@@ -6,8 +6,6 @@ public class contenedorCamaraMov : UnityEngine.MonoBehaviour {
     public static System.Boolean detener;
     public System.Single rotacion;
     public static System.Int32 velRotacion = 20;
-    public contenedorCamaraMov() {
-    }
     public virtual void Start() {
         detener = false;
     }
@@ -58,7 +56,5 @@ public class contenedorCamaraMov : UnityEngine.MonoBehaviour {
             }
         }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -12,10 +12,6 @@ public class fuelScript : MonoBehaviour
     public bool soyBazoka = false;
     public bool soyRifle = false;
 
-    public fuelScript()
-    {
-    }
-
     public virtual void Start()
     {
         hubicacionFuel = gameObject.transform;

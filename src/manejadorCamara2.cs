@@ -4,11 +4,6 @@ using UnityEngine;
 [Serializable]
 public class manejadorCamara2 : MonoBehaviour
 {
-
-    public manejadorCamara2()
-    {
-    }
-
     public virtual void Start()
     {
     }

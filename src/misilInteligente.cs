@@ -8,10 +8,6 @@ public class misilInteligente : MonoBehaviour
     [NonSerialized]
     public static Transform hubicacionEnemigo;
 
-    public misilInteligente()
-    {
-    }
-
     public virtual void Start()
     {
     }

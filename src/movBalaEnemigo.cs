@@ -6,10 +6,6 @@ public class movBalaEnemigo : MonoBehaviour
 {
     public float tiempo = 0;
 
-    public movBalaEnemigo()
-    {
-    }
-
     public virtual void Start()
     {
     }

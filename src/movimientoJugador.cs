@@ -17,10 +17,6 @@ public class movimientoJugador : MonoBehaviour
     public bool muerte = false;
     public float contMuerte = 0;
 
-    public movimientoJugador()
-    {
-    }
-
     public virtual void Start()
     {
         habilitado = true;

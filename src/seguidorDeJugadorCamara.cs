@@ -14,10 +14,6 @@ public class seguidorDeJugadorCamara : MonoBehaviour
     public static bool prenderCamara;
     public GameObject camara;
 
-    public seguidorDeJugadorCamara()
-    {
-    }
-
     public virtual void Start()
     {
         camara.SetActiveRecursively(false);

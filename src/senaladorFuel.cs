@@ -6,10 +6,6 @@ public class senaladorFuel : MonoBehaviour
 {
     public Transform target;
 
-    public senaladorFuel()
-    {
-    }
-
     public virtual void Start()
     {
     }

@@ -4,11 +4,6 @@ using UnityEngine;
 [Serializable]
 public class sueloReferancia : MonoBehaviour
 {
-
-    public sueloReferancia()
-    {
-    }
-
     public virtual void Start()
     {
     }
