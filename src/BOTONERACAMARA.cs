@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 
-[Serializable]
 public class BOTONERACAMARA : MonoBehaviour
 {
     public GameObject bazoka;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class EnviadorEnemigosMov : UnityEngine.MonoBehaviour {
     public virtual void Start() {
     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class MENUretryONgui : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
     public System.Single areaWidth;

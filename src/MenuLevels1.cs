@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class MenuLevels1 : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
     public System.Single areaWidth;

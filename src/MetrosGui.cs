@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 [UnityEngine.RequireComponent(typeof(AudioSource))]
 public class MetrosGui : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;

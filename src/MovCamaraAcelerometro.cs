@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class MovCamaraAcelerometro : UnityEngine.MonoBehaviour {
     public System.Single speed = 200f;
     public static System.Boolean detener;

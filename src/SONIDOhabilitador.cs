@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class SONIDOhabilitador : UnityEngine.MonoBehaviour {
     public System.Int32 HabilitacionDeSonido;
     public virtual void Start() {

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class VidasYPuntosPara1Nivel : UnityEngine.MonoBehaviour {
     public System.Int32 puntosParaGanar;
     public UnityEngine.GUISkin menuSkin;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class VidasYpuntosViejo : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
     public System.Single areaWidth;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class balaMovimiento : UnityEngine.MonoBehaviour {
     public System.Single tiempo;
     public System.Boolean soyBalaAmetrallador;

@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class manejadorCamara2 : MonoBehaviour
 {
     public virtual void Start()

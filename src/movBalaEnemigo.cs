@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class movBalaEnemigo : MonoBehaviour
 {
     public float tiempo = 0;

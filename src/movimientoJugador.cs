@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 
-[Serializable]
 public class movimientoJugador : MonoBehaviour
 {
     [NonSerialized]

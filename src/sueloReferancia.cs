@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class sueloReferancia : MonoBehaviour
 {
     public virtual void Start()
