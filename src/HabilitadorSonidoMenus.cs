@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class HabilitadorSonidoMenus : UnityEngine.MonoBehaviour {
-    public System.Int32 HabilitacionDeSonido;
+    public int HabilitacionDeSonido;
     public virtual void Start() {
     }
     public virtual void Update() {

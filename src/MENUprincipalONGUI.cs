@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class MENUprincipalONGUI : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
-    public System.Single areaWidth;
-    public System.Single areaHeight;
-    public System.String LuegoIrA;
-    public System.String volverA;
-    public System.Single contadorFloat1;
-    public System.Boolean habilitoSalida;
-    public System.Boolean BotonPrendido = true;
+    public float areaWidth;
+    public float areaHeight;
+    public string LuegoIrA;
+    public string volverA;
+    public float contadorFloat1;
+    public bool habilitoSalida;
+    public bool BotonPrendido = true;
     public UnityEngine.Texture botonS;
     public UnityEngine.Texture botonSHab;
     public UnityEngine.Texture quit;
     public UnityEngine.Texture play;
-    public System.Single contTiempo;
+    public float contTiempo;
     public virtual void Start() {
     }
     public virtual void OnGUI() {

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class MENUretryONgui : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
-    public System.Single areaWidth;
-    public System.Single areaHeight;
-    public System.Single contadorFloat1;
-    public System.Boolean habilitoSalida;
-    public System.String nivelParaRetry;
+    public float areaWidth;
+    public float areaHeight;
+    public float contadorFloat1;
+    public bool habilitoSalida;
+    public string nivelParaRetry;
     public virtual void Start() {
     }
     public virtual void OnGUI() {

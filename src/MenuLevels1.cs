@@ -2,19 +2,19 @@ using UnityEngine;
 
 public class MenuLevels1 : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
-    public System.Single areaWidth;
-    public System.Single areaHeight;
-    public System.Single contadorFloat1;
-    public System.Boolean habilitoSalida;
+    public float areaWidth;
+    public float areaHeight;
+    public float contadorFloat1;
+    public bool habilitoSalida;
     public UnityEngine.Texture candado;
     public UnityEngine.Texture botonS;
     public UnityEngine.Texture botonSHab;
-    public System.Boolean M2habilitada;
-    public System.Boolean M3habilitada;
-    public System.Boolean M4habilitada;
-    public System.Boolean M5habilitada;
-    public System.Boolean M6habilitada;
-    public System.Int32 recordPrevio;
+    public bool M2habilitada;
+    public bool M3habilitada;
+    public bool M4habilitada;
+    public bool M5habilitada;
+    public bool M6habilitada;
+    public int recordPrevio;
     public UnityEngine.Texture botonBatallaRojo;
     public UnityEngine.Texture botonBatallaverde;
     public virtual void Start() {

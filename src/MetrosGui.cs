@@ -3,19 +3,19 @@ using UnityEngine;
 [UnityEngine.RequireComponent(typeof(AudioSource))]
 public class MetrosGui : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
-    public System.Single areaWidth;
-    public System.Single areaHeight;
-    public static System.Boolean fin;
-    public static System.Single contadorFloat1;
-    public System.Boolean habilitoSalida;
-    public System.Boolean unaVez =true;
-    public System.Single paraComparacion;
-    public static System.Int32 contador;
-    public System.Single contFloat;
-    public System.String contString;
-    public System.Single x;
-    public System.Single y;
-    public System.Single z;
+    public float areaWidth;
+    public float areaHeight;
+    public static bool fin;
+    public static float contadorFloat1;
+    public bool habilitoSalida;
+    public bool unaVez =true;
+    public float paraComparacion;
+    public static int contador;
+    public float contFloat;
+    public string contString;
+    public float x;
+    public float y;
+    public float z;
     public virtual void Start() {
         contador = 0;
     }

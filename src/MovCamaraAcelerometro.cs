@@ -1,11 +1,11 @@
 using UnityEngine;
 
 public class MovCamaraAcelerometro : UnityEngine.MonoBehaviour {
-    public System.Single speed = 200f;
-    public static System.Boolean detener;
-    public System.Single rotacion;
-    public static System.Boolean zoom;
-    public static System.Int32 veloRota = 20;
+    public float speed = 200f;
+    public static bool detener;
+    public float rotacion;
+    public static bool zoom;
+    public static int veloRota = 20;
     public virtual void Start() {
         detener = false;
     }

@@ -1,19 +1,19 @@
 using UnityEngine;
 
 public class VidasYPuntosPara1Nivel : UnityEngine.MonoBehaviour {
-    public System.Int32 puntosParaGanar;
+    public int puntosParaGanar;
     public UnityEngine.GUISkin menuSkin;
-    public System.Single areaWidth;
-    public System.Single areaHeight;
+    public float areaWidth;
+    public float areaHeight;
     public UnityEngine.Texture botiquin;
-    public static System.Int32 vidas =3;
-    public System.Int32 vidasLocal;
-    public System.Int32 recordPrevio;
-    public System.Int32 puntosNecesarios;
-    public System.Boolean primera;
-    public System.Boolean yaGano;
-    public static System.Int32 puntos;
-    public System.Single tiempo;
+    public static int vidas =3;
+    public int vidasLocal;
+    public int recordPrevio;
+    public int puntosNecesarios;
+    public bool primera;
+    public bool yaGano;
+    public static int puntos;
+    public float tiempo;
     public UnityEngine.GameObject retry;
     public UnityEngine.GameObject go;
     public virtual void Start() {

@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class VidasYpuntosViejo : UnityEngine.MonoBehaviour {
     public UnityEngine.GUISkin menuSkin;
-    public System.Single areaWidth;
-    public System.Single areaHeight;
+    public float areaWidth;
+    public float areaHeight;
     public UnityEngine.Texture texturaBoton;
-    public static System.Int32 vidas =3;
-    public System.Int32 vidasLocal;
-    public System.Int32 recordPrevio;
-    public System.Int32 puntosNecesarios;
-    public System.Boolean primera;
-    public static System.Int32 puntos;
-    public System.Single tiempo;
+    public static int vidas =3;
+    public int vidasLocal;
+    public int recordPrevio;
+    public int puntosNecesarios;
+    public bool primera;
+    public static int puntos;
+    public float tiempo;
     public UnityEngine.GameObject retry;
-    public System.String nivelParaHabilitar;
+    public string nivelParaHabilitar;
     public virtual void Start() {
         recordPrevio = PlayerPrefs.GetInt("record");
         

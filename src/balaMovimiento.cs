@@ -1,18 +1,18 @@
 using UnityEngine;
 
 public class balaMovimiento : UnityEngine.MonoBehaviour {
-    public System.Single tiempo;
-    public System.Boolean soyBalaAmetrallador;
-    public System.Single tiempoHastaMuerte;
-    public System.Boolean soyMisilEnemigo;
-    public System.Boolean soyMisilInteligente;
-    public static System.Boolean habilitoSeguimiento;
-    public System.Boolean soyMisil;
+    public float tiempo;
+    public bool soyBalaAmetrallador;
+    public float tiempoHastaMuerte;
+    public bool soyMisilEnemigo;
+    public bool soyMisilInteligente;
+    public static bool habilitoSeguimiento;
+    public bool soyMisil;
     public UnityEngine.GameObject explotarr;
     public static UnityEngine.Transform targetM;
     public UnityEngine.Transform targetMlocal;
     public UnityEngine.GameObject radioDeMuerte;
-    public System.Boolean soyBalaJugador;
+    public bool soyBalaJugador;
     public virtual void Start() {
         tiempoHastaMuerte = 3;
     }

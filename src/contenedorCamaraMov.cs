@@ -1,10 +1,10 @@
 using UnityEngine;
 
 public class contenedorCamaraMov : UnityEngine.MonoBehaviour {
-    public System.Single speed = 200f;
-    public static System.Boolean detener;
-    public System.Single rotacion;
-    public static System.Int32 velRotacion = 20;
+    public float speed = 200f;
+    public static bool detener;
+    public float rotacion;
+    public static int velRotacion = 20;
     public virtual void Start() {
         detener = false;
     }
