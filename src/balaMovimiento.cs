@@ -46,10 +46,8 @@ public class balaMovimiento : UnityEngine.MonoBehaviour {
         if(soyMisilEnemigo==true){
         return;}
         sonidoCamara.exploLejos=true;
-        UnityEngine.GameObject nuevoObjeto;
-        nuevoObjeto = (UnityEngine.GameObject)Instantiate(explotarr, transform.position, transform.rotation);
-        UnityEngine.GameObject nuevoObjeto2;
-        nuevoObjeto2 = (UnityEngine.GameObject)Instantiate(radioDeMuerte, transform.position, transform.rotation);
+        Instantiate(explotarr, transform.position, transform.rotation);
+        Instantiate(radioDeMuerte, transform.position, transform.rotation);
         Destroy (gameObject, 1);
         }
         

@@ -66,8 +66,7 @@ public class movimientoJugador : MonoBehaviour
 
         if ((habilitado == true && (collisionInfo.gameObject.tag == "misilEnemigo")))
         {
-            GameObject ExploGameObject = ((GameObject)(Instantiate(explosion, transform.position, transform.rotation)));
-
+            Instantiate(explosion, transform.position, transform.rotation);
             muerte = true;
             vibrador.vibrar = true;
             sonidoCamara.huboMuerte = true;
@@ -81,8 +80,7 @@ public class movimientoJugador : MonoBehaviour
 
         if ((collisionInfo.gameObject.tag == "campoMinado"))
         {
-            GameObject ExploGameObject = ((GameObject)(Instantiate(explosion, transform.position, transform.rotation)));
-
+            Instantiate(explosion, transform.position, transform.rotation);
             sonidoCamara.exploLejos = true;
             muerte = true;
             vibrador.vibrar = true;
