@@ -48,49 +48,49 @@ public class EnviadorEnemigos : MonoBehaviour
 
             if ((tiempoFloat > 0 && primerVez == true))
             {
-                GameObject fruit = ((GameObject)(Instantiate(Enemigo1, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo1, transform.position, transform.rotation)));
 
-                fruit.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez = false;
             }
 
             if ((tiempoFloat > 10 && primerVez1 == true))
             {
-                GameObject fruit1 = ((GameObject)(Instantiate(Enemigo2, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo2, transform.position, transform.rotation)));
 
-                fruit1.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez1 = false;
             }
 
             if ((tiempoFloat > 15 && primerVez2 == true))
             {
-                GameObject fruit2 = ((GameObject)(Instantiate(Enemigo3, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo3, transform.position, transform.rotation)));
 
-                fruit2.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez2 = false;
             }
 
             if ((tiempoFloat > 20 && primerVez3 == true))
             {
-                GameObject fruit3 = ((GameObject)(Instantiate(Enemigo4, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo4, transform.position, transform.rotation)));
 
-                fruit3.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez3 = false;
             }
 
             if ((tiempoFloat > 25 && primerVez4 == true))
             {
-                GameObject fruit4 = ((GameObject)(Instantiate(Enemigo5, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo5, transform.position, transform.rotation)));
 
-                fruit4.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez4 = false;
             }
 
             if ((tiempoFloat > 35 && primerVez5 == true))
             {
-                GameObject fruit5 = ((GameObject)(Instantiate(Enemigo6, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo6, transform.position, transform.rotation)));
 
-                fruit5.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez5 = false;
             }
 

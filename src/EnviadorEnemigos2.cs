@@ -44,25 +44,25 @@ public class EnviadorEnemigos2 : MonoBehaviour
         {
             if ((tiempoFloat > 12 && primerVez1 == true))
             {
-                GameObject fruit1 = ((GameObject)(Instantiate(Enemigo2, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo2, transform.position, transform.rotation)));
 
-                fruit1.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez1 = false;
             }
 
             if ((tiempoFloat > 36 && primerVez3 == true))
             {
-                GameObject fruit3 = ((GameObject)(Instantiate(Enemigo4, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo4, transform.position, transform.rotation)));
 
-                fruit3.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez3 = false;
             }
 
             if ((tiempoFloat > 50 && primerVez4 == true))
             {
-                GameObject fruit4 = ((GameObject)(Instantiate(Enemigo5, transform.position, transform.rotation)));
+                GameObject nuevoEnemigo = ((GameObject)(Instantiate(Enemigo5, transform.position, transform.rotation)));
 
-                fruit4.name = "frutaa";
+                nuevoEnemigo.name = "frutaa";
                 primerVez4 = false;
             }
 
